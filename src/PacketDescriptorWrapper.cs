@@ -120,13 +120,12 @@ namespace ParserLibWrapper {
         }
 
         /// <summary>
-        /// Combines type above a two-bit gap with subtype: type 2, subtype 8 gives (2 &lt;&lt; 2) |
-        /// 8 = 8 | 8 = 8. The fields overlap when subtype exceeds 3, so distinct pairs can give the
-        /// same result.
+        /// Combines type above the four-bit subtype: type 2, subtype 8 gives (2 &lt;&lt; 4) | 8 =
+        /// 32 | 8 = 40, so each type and subtype pair gives its own result.
         /// </summary>
         public virtual uint ItsFrameSupertype {
             get {
-                return (_frameType << 2) | _frameSubtype;
+                return (_frameType << 4) | _frameSubtype;
             }
         }
 

@@ -43,7 +43,7 @@ public class ParserLibWrapperTests {
 
         Assert.Equal(65535u, descriptor.ItsFrameType);
         Assert.Equal(65535u, descriptor.ItsFrameSubtype);
-        Assert.Equal((65535u << 2) | 65535u, descriptor.ItsFrameSupertype);
+        Assert.Equal(0xFFFFFu, descriptor.ItsFrameSupertype);
         Assert.False(descriptor.ItsRetryFlag);
         Assert.Equal(DateTime.UnixEpoch.ToLocalTime(), descriptor.ItsTimeStamp);
 
