@@ -1,5 +1,4 @@
 using ParserLibInterface;
-using System.Runtime.InteropServices;
 
 namespace ParserLibWrapper {
 
@@ -51,12 +50,10 @@ namespace ParserLibWrapper {
             return _intVal;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool isNull() {
             return _isNull;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool isSpecial() {
             return _isSpecial;
         }
@@ -69,7 +66,6 @@ namespace ParserLibWrapper {
         /// Compares only the packed values, so equal bytes mean equal addresses whatever the
         /// instance; a null argument throws.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool isEqualTo(IMacAddress value) {
             return (this.toLong() == value.toLong());
         }

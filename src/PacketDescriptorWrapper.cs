@@ -1,6 +1,5 @@
 using ParserLibInterface;
 using System;
-using System.Runtime.InteropServices;
 
 namespace ParserLibWrapper {
     /// <summary>
@@ -136,7 +135,6 @@ namespace ParserLibWrapper {
         }
 
         public virtual bool ItsFromBssidToClientFlag {
-            [return: MarshalAs(UnmanagedType.U1)]
             get {
                 return _fromBssidToClientFlag;
             }
@@ -186,7 +184,6 @@ namespace ParserLibWrapper {
         /// here.
         /// </summary>
         public virtual bool ItsRetryFlag {
-            [return: MarshalAs(UnmanagedType.U1)]
             get {
                 return (_flags & 8) == 8;
             }
