@@ -227,11 +227,9 @@ namespace ParserLibWrapper {
         /// </summary>
         public virtual DateTime ItsTimeStamp {
             get {
-                DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
                 // Example: 1 second and 250 microseconds gives epoch + 1 s + 2500 ticks, i.e.
                 // 00:00:01.00025 UTC before conversion.
-                return epoch.AddSeconds(_secondsSinceEpoch).AddTicks(_microseconds * 10).ToLocalTime();
+                return DateTime.UnixEpoch.AddSeconds(_secondsSinceEpoch).AddTicks(_microseconds * TimeSpan.TicksPerMicrosecond).ToLocalTime();
             }
         }
 
