@@ -34,7 +34,7 @@ namespace ParserLibWrapper {
 
             // Special when the first two bytes are 01:00, 33:33 or 01:80; every other prefix is
             // not special.
-            if ((n1 == 1 && n2 == 0) || (n1 == 51 && n2 == 51) || (n1 == 1 && n2 == 128))
+            if ((n1 == 0x01 && n2 == 0x00) || (n1 == 0x33 && n2 == 0x33) || (n1 == 0x01 && n2 == 0x80))
                 _isSpecial = true;
             else
                 _isSpecial = false;
