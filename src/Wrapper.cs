@@ -1,6 +1,3 @@
-using System.Collections.Concurrent;
-using ParserLibInterface;
-
 namespace ParserLibWrapper {
     /// <summary>
     /// Keeps the file name; the descriptor array and file type stay null until set elsewhere.
@@ -8,10 +5,10 @@ namespace ParserLibWrapper {
     public class Wrapper {
         private string _fileType;
         private string _fileName;
-        private PacketDescriptorWrapper[] _pdArray = null;
+        private PacketDescriptorWrapper[] _pdArray;
         private unsafe Parser* _parser;
-        private uint _pdArraySize = 0;
-        private uint _pdArrayIndex = 0;
+        private uint _pdArraySize;
+        private uint _pdArrayIndex;
         public Wrapper(string fileName) {
             _fileName = fileName;
         }
